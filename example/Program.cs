@@ -1,0 +1,30 @@
+/*
+ * Example: connects a sink to the stand-in application, prints each event it raises, then disconnects.
+ */
+namespace TToolsCOMLib.Example {
+  using System;
+  using TToolsCOMLib.Stubs;
+  
+  
+  public static class Program {
+    
+    public static void Main() {
+      var app = new TToolsAppStandIn(typeof(_ITToolsAppEvents));
+      var sink = new _ITToolsAppEvents_SinkHelper();
+      sink.OnProjectLoaded += prj => Console.WriteLine($"OnProjectLoaded {prj}");
+      sink.OnSessionStarted += sess => Console.WriteLine($"OnSessionStarted {sess}");
+      sink.OnSessionEnded += (sess, lRes) => Console.WriteLine($"OnSessionEnded {sess} {lRes}");
+      sink.OnSessionProgress += (sess, bPercent) => Console.WriteLine($"OnSessionProgress {sess} {bPercent}%");
+      sink.OnSessionStatus += (sess, text) => Console.WriteLine($"OnSessionStatus {sess} {text}");
+      sink.Advise(app);
+      app.Raise(1, "project.ttp");
+      app.Raise(2, 7);
+      app.Raise(4, 7, (byte)50);
+      app.Raise(5, 7, "copying");
+      app.Raise(3, 7, 0);
+      sink.Unadvise();
+      app.Raise(2, 8);
+      Console.WriteLine("After Unadvise: nothing arrives.");
+    }
+  }
+}

@@ -1,0 +1,34 @@
+/*
+ * Tests that the sinks receive, by DispId, each event that the stand-in source raises.
+ */
+namespace TToolsCOMLib.Tests {
+  using System.Collections.Generic;
+  using TToolsCOMLib.Stubs;
+  using Xunit;
+  
+  
+  public class SinkTests {
+    
+    [Fact]
+    public void AppEventsReachTheirHandlersUntilUnadvise() {
+      var app = new TToolsAppStandIn(typeof(_ITToolsAppEvents));
+      var sink = new _ITToolsAppEvents_SinkHelper();
+      var got = new List<string>();
+      sink.OnProjectLoaded += prj => got.Add($"loaded {prj}");
+      sink.OnSessionStarted += sess => got.Add($"started {sess}");
+      sink.OnSessionEnded += (sess, lRes) => got.Add($"ended {sess} {lRes}");
+      sink.OnSessionProgress += (sess, bPercent) => got.Add($"progress {sess} {bPercent}");
+      sink.OnSessionStatus += (sess, text) => got.Add($"status {sess} {text}");
+      sink.Advise(app);
+      app.Raise(1, "prj");
+      app.Raise(2, 7);
+      app.Raise(3, 7, -1);
+      app.Raise(4, 7, (byte)40);
+      app.Raise(5, 7, "busy");
+      sink.Unadvise();
+      sink.Unadvise();
+      app.Raise(2, 8);
+      Assert.Equal(new[] { "loaded prj", "started 7", "ended 7 -1", "progress 7 40", "status 7 busy" }, got);
+    }
+  }
+}
