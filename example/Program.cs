@@ -1,5 +1,6 @@
 /*
- * Example: connects a sink to the stand-in application, prints each event it raises, then disconnects.
+ * Example: connects sinks to stand-ins for the application and a session, prints each event they
+ * raise, then disconnects.
  */
 namespace TToolsCOMLib.Example {
   using System;
@@ -25,6 +26,19 @@ namespace TToolsCOMLib.Example {
       sink.Unadvise();
       app.Raise(2, 8);
       Console.WriteLine("After Unadvise: nothing arrives.");
+      
+      var session = new TToolsAppStandIn(typeof(_ISelvatroSessionEvents));
+      var sessionSink = new _ISelvatroSessionEvents_SinkHelper();
+      sessionSink.OnSessionStarted += sess => Console.WriteLine($"Session OnSessionStarted {sess}");
+      sessionSink.OnSessionProgress += progress => Console.WriteLine($"Session OnSessionProgress {progress}%");
+      sessionSink.OnSessionStatus += text => Console.WriteLine($"Session OnSessionStatus {text}");
+      sessionSink.OnSessionFinished += (sess, result) => Console.WriteLine($"Session OnSessionFinished {sess} {result}");
+      sessionSink.Advise(session);
+      session.Raise(1, "session 7");
+      session.Raise(3, 75);
+      session.Raise(4, "verifying");
+      session.Raise(2, "session 7", 0);
+      sessionSink.Unadvise();
     }
   }
 }

@@ -30,5 +30,22 @@ namespace TToolsCOMLib.Tests {
       app.Raise(2, 8);
       Assert.Equal(new[] { "loaded prj", "started 7", "ended 7 -1", "progress 7 40", "status 7 busy" }, got);
     }
+    
+    [Fact]
+    public void SessionEventsArriveByTheDispIdsTheEnumNames() {
+      var session = new TToolsAppStandIn(typeof(_ISelvatroSessionEvents));
+      var sink = new _ISelvatroSessionEvents_SinkHelper();
+      var got = new List<string>();
+      sink.OnSessionStarted += sess => got.Add($"started {sess}");
+      sink.OnSessionFinished += (sess, result) => got.Add($"finished {sess} {result}");
+      sink.OnSessionProgress += progress => got.Add($"progress {progress}");
+      sink.OnSessionStatus += text => got.Add($"status {text}");
+      sink.Advise(session);
+      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_STARTED, "s");
+      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_FINISHED, "s", 3);
+      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_PROGRESS, 300);
+      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_STATUS, "busy");
+      Assert.Equal(new[] { "started s", "finished s 3", "progress 300", "status busy" }, got);
+    }
   }
 }
