@@ -1,6 +1,6 @@
 /*
- * Example: connects sinks to stand-ins for the application and a session, prints each event they
- * raise, then disconnects.
+ * Example: connects sinks to stand-ins for the application, a session and a command, prints each
+ * event they raise, then disconnects.
  */
 namespace TToolsCOMLib.Example {
   using System;
@@ -39,6 +39,16 @@ namespace TToolsCOMLib.Example {
       session.Raise(4, "verifying");
       session.Raise(2, "session 7", 0);
       sessionSink.Unadvise();
+      
+      var command = new TToolsAppStandIn(typeof(_ISelvatroCommandEvents));
+      var commandSink = new _ISelvatroCommandEvents_SinkHelper();
+      commandSink.OnExecute += (cmd, arg) => Console.WriteLine($"Command OnExecute {cmd} {(arg == Type.Missing ? "(no argument)" : arg)}");
+      commandSink.OnExecuteFailed += (cmd, error) => Console.WriteLine($"Command OnExecuteFailed {cmd} 0x{error:X8}");
+      commandSink.Advise(command);
+      command.Raise(1, "copy", "a.txt");
+      command.Raise(1, "copy");
+      command.Raise(2, "copy", unchecked((int)0x80004005));
+      commandSink.Unadvise();
     }
   }
 }

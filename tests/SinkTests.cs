@@ -2,6 +2,7 @@
  * Tests that the sinks receive, by DispId, each event that the stand-in source raises.
  */
 namespace TToolsCOMLib.Tests {
+  using System;
   using System.Collections.Generic;
   using TToolsCOMLib.Stubs;
   using Xunit;
@@ -46,6 +47,20 @@ namespace TToolsCOMLib.Tests {
       session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_PROGRESS, 300);
       session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_STATUS, "busy");
       Assert.Equal(new[] { "started s", "finished s 3", "progress 300", "status busy" }, got);
+    }
+    
+    [Fact]
+    public void CommandEventsArriveWithTheOptionalArgumentMissingWhenLeftOut() {
+      var command = new TToolsAppStandIn(typeof(_ISelvatroCommandEvents));
+      var sink = new _ISelvatroCommandEvents_SinkHelper();
+      var got = new List<object>();
+      sink.OnExecute += (cmd, arg) => got.AddRange(new[] { cmd, arg });
+      sink.OnExecuteFailed += (cmd, error) => got.AddRange(new[] { cmd, error });
+      sink.Advise(command);
+      command.Raise(1, "c", "arg");
+      command.Raise(1, "c");
+      command.Raise(2, "c", 5);
+      Assert.Equal(new object[] { "c", "arg", "c", Type.Missing, "c", 5 }, got);
     }
   }
 }
