@@ -12,12 +12,12 @@ namespace TToolsCOMLib {
   /// a handler must cope with it being absent.
   /// </summary>
   [ComVisible(false)]
-  public delegate void _ISelvatroCommandEvents_OnExecuteEventHandler([In()] [MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroCommandEvents0000, 
-                                                                   [In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object __MIDL___ISelvatroCommandEvents0001);
+  public delegate void _ISelvatroCommandEvents_OnExecuteEventHandler([In()] [MarshalAs(UnmanagedType.IDispatch)] object command, 
+                                                                   [In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object argument);
   
   [ComVisible(false)]
-  public delegate void _ISelvatroCommandEvents_OnExecuteFailedEventHandler([In()] [MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroCommandEvents0002, 
-                                                                         [In()] int __MIDL___ISelvatroCommandEvents0003);
+  public delegate void _ISelvatroCommandEvents_OnExecuteFailedEventHandler([In()] [MarshalAs(UnmanagedType.IDispatch)] object command, 
+                                                                         [In()] int error);
   
   [ComImport()]
   [Guid("E44C62E2-C57F-4FE6-98DB-E975115A8546")]
@@ -26,11 +26,11 @@ namespace TToolsCOMLib {
   public interface _ISelvatroCommandEvents {
     
     [DispId(1)]
-    void OnExecute([In()] [MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroCommandEvents0000, 
-                   [In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object __MIDL___ISelvatroCommandEvents0001);
+    void OnExecute([In()] [MarshalAs(UnmanagedType.IDispatch)] object command, 
+                   [In()] [Optional()] [MarshalAs(UnmanagedType.Struct)] object argument);
     
     [DispId(2)]
-    void OnExecuteFailed([In()] [MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroCommandEvents0002, 
-                         [In()] int __MIDL___ISelvatroCommandEvents0003);
+    void OnExecuteFailed([In()] [MarshalAs(UnmanagedType.IDispatch)] object command, 
+                         [In()] int error);
   }
 }
