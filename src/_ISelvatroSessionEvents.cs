@@ -24,17 +24,17 @@ namespace TToolsCOMLib {
   }
   
   [ComVisible(false)]
-  public delegate void _ISelvatroSessionEvents_OnSessionStartedEventHandler([MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroSessionEvents0000);
+  public delegate void _ISelvatroSessionEvents_OnSessionStartedEventHandler([MarshalAs(UnmanagedType.IDispatch)] object session);
   
   [ComVisible(false)]
-  public delegate void _ISelvatroSessionEvents_OnSessionFinishedEventHandler([MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroSessionEvents0001, 
-                                                                           int __MIDL___ISelvatroSessionEvents0002);
+  public delegate void _ISelvatroSessionEvents_OnSessionFinishedEventHandler([MarshalAs(UnmanagedType.IDispatch)] object session, 
+                                                                           int result);
   
   [ComVisible(false)]
-  public delegate void _ISelvatroSessionEvents_OnSessionProgressEventHandler(int __MIDL___ISelvatroSessionEvents0003);
+  public delegate void _ISelvatroSessionEvents_OnSessionProgressEventHandler(int progress);
   
   [ComVisible(false)]
-  public delegate void _ISelvatroSessionEvents_OnSessionStatusEventHandler([MarshalAs(UnmanagedType.BStr)] string __MIDL___ISelvatroSessionEvents0004);
+  public delegate void _ISelvatroSessionEvents_OnSessionStatusEventHandler([MarshalAs(UnmanagedType.BStr)] string text);
   
   [ComImport()]
   [Guid("7FA8FCAD-30D0-4200-AC5E-8D0B8EEE65FC")]
@@ -43,19 +43,19 @@ namespace TToolsCOMLib {
   public interface _ISelvatroSessionEvents {
     
     [DispId(1)]
-    void OnSessionStarted([MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroSessionEvents0000);
+    void OnSessionStarted([MarshalAs(UnmanagedType.IDispatch)] object session);
     
     [DispId(2)]
-    void OnSessionFinished([MarshalAs(UnmanagedType.IDispatch)] object __MIDL___ISelvatroSessionEvents0001, 
-                           int __MIDL___ISelvatroSessionEvents0002);
+    void OnSessionFinished([MarshalAs(UnmanagedType.IDispatch)] object session, 
+                           int result);
     
     /// <summary>
     /// Progress arrives here as an int, not the byte used by the application-level progress event.
     /// </summary>
     [DispId(3)]
-    void OnSessionProgress(int __MIDL___ISelvatroSessionEvents0003);
+    void OnSessionProgress(int progress);
     
     [DispId(4)]
-    void OnSessionStatus([MarshalAs(UnmanagedType.BStr)] string __MIDL___ISelvatroSessionEvents0004);
+    void OnSessionStatus([MarshalAs(UnmanagedType.BStr)] string text);
   }
 }
