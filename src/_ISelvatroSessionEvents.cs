@@ -12,7 +12,7 @@ namespace TToolsCOMLib {
   /// Each value equals a DispId below, so the enum and the interface must be changed together. For
   /// example, DISPID_TSESSNEVENT_FINISHED = 2 matches OnSessionFinished.
   /// </summary>
-  public enum __MIDL___MIDL_itf_TToolsCOM_0001_0074_0001 {
+  public enum SessionEventDispId {
     
     DISPID_TSESSNEVENT_STARTED = 1,
     

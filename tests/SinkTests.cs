@@ -42,10 +42,10 @@ namespace TToolsCOMLib.Tests {
       sink.OnSessionProgress += progress => got.Add($"progress {progress}");
       sink.OnSessionStatus += text => got.Add($"status {text}");
       sink.Advise(session);
-      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_STARTED, "s");
-      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_FINISHED, "s", 3);
-      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_PROGRESS, 300);
-      session.Raise((int)__MIDL___MIDL_itf_TToolsCOM_0001_0074_0001.DISPID_TSESSNEVENT_STATUS, "busy");
+      session.Raise((int)SessionEventDispId.DISPID_TSESSNEVENT_STARTED, "s");
+      session.Raise((int)SessionEventDispId.DISPID_TSESSNEVENT_FINISHED, "s", 3);
+      session.Raise((int)SessionEventDispId.DISPID_TSESSNEVENT_PROGRESS, 300);
+      session.Raise((int)SessionEventDispId.DISPID_TSESSNEVENT_STATUS, "busy");
       Assert.Equal(new[] { "started s", "finished s 3", "progress 300", "status busy" }, got);
     }
     
